@@ -1,0 +1,24 @@
+using PhoneIIModles.DataTools;
+using System;
+
+namespace PhoneIIModles.Group
+{
+    public class GroupFactory : AbstractGroupFactory
+    {
+        Guid _userId;
+
+        public GroupFactory(Guid userid)
+        {
+            this._userId = userid;
+        }
+
+        protected override PhoneIIModles.DataTools.IDataTool<GroupInfo> GetDataTool()
+        {
+            return new GroupDataTool(_userId);
+        }
+
+    }
+
+
+
+}
