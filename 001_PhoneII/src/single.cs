@@ -1,6 +1,7 @@
 namespace PhoneII
 {
     using Microsoft.VisualBasic.ApplicationServices;
+    using System;
 
     public class single : WindowsFormsApplicationBase
     {
@@ -12,6 +13,12 @@ namespace PhoneII
         public single()
         {
             base.IsSingleInstance = true;
+        }
+
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            new single().Run(args);
         }
 
         protected override bool OnStartup(StartupEventArgs eventArgs)
