@@ -102,8 +102,9 @@ namespace PhoneII.View
 
         private void TvList_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
-            RecordInfo record = this.GetSelected() as RecordInfo;
-            GroupInfo group = this.GetSelected() as GroupInfo;
+            object selected = this.GetSelected();
+            RecordInfo record = selected as RecordInfo;
+            GroupInfo group = selected as GroupInfo;
             if (record != null)
             {
                 this.TbxName.Text = record.Name;
