@@ -32,8 +32,9 @@ namespace PhoneIIModles.Tests
             Guid work = Guid.NewGuid();
 
             groups.Add(new GroupInfo(work, "同事", 0));
-            groups.Add(new GroupInfo(Guid.NewGuid(), "同学", 0));
+            groups.Add(new GroupInfo(Guid.NewGuid(), "同学", 2));
             Assert.Equal(new[] { "我的好友", "同事", "同学" }, Names(user.Id));
+            Assert.Equal("同学", Assert.Single(groups.GetByRecordCount(2)).Name);
 
             groups.UpdataById(work, new GroupInfo(work, "老同事", 0));
             Assert.Equal(new[] { "我的好友", "老同事", "同学" }, Names(user.Id));

@@ -20,6 +20,7 @@ namespace PhoneIIModles.Group
             XElement element = new XElement(nameof(GroupInfo));
             element.Add(new XElement(nameof(info.Id), info.Id.ToString()));
             element.Add(new XElement(nameof(info.Name), info.Name));
+            element.Add(new XElement(nameof(info.RecordCount), info.RecordCount));
             return element;
         }
 
@@ -28,7 +29,7 @@ namespace PhoneIIModles.Group
             GroupInfo group = new GroupInfo(
                                     new Guid(item.Element(nameof(GroupInfo.Id)).Value),
                                     item.Element(nameof(GroupInfo.Name)).Value,
-                                    0);
+                                    (int?)item.Element(nameof(GroupInfo.RecordCount)) ?? 0);
             return group;
         }
     }
