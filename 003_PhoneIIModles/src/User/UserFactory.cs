@@ -20,9 +20,11 @@ namespace PhoneIIModles.User
                 return false;
             }
 
-            if (info.Password.Equals(password))
+            if (UserInfo.IsPasswordRight(info.Password, password))
             {
                 msg = "登陆成功！";
+                // The file holds only the hash; the screens log in again with what was typed.
+                info.Password = password;
                 userInfo = info;
                 return true;
             }

@@ -1,10 +1,12 @@
 using System;
+using System.Security.Cryptography;
 using System.Xml.Linq;
 
 namespace PhoneIIModles.User
 {
     public class UserInfo : AbstractUserInfo
     {
+        private const int HashIterations = 100000;
 
         public UserInfo()
         {
@@ -21,7 +23,7 @@ namespace PhoneIIModles.User
             element.Add(new XElement(nameof(user.Id), user.Id.ToString()));
             element.Add(new XElement(nameof(user.Name), user.Name));
             element.Add(new XElement(nameof(user.Number), user.Number));
-            element.Add(new XElement(nameof(user.Password), user.Password));
+            element.Add(new XElement(nameof(user.Password), HashPassword(user.Password)));
             return element;
         }
 
@@ -33,6 +35,34 @@ namespace PhoneIIModles.User
                                     item.Element(nameof(UserInfo.Number)).Value,
                                     item.Element(nameof(UserInfo.Password)).Value);
             return user;
+        }
+
+        /// <summary>
+        /// 密码的加盐散列（PBKDF2），文件中只保存它
+        /// </summary>
+        private static string HashPassword(string password)
+        {
+            using (Rfc2898DeriveBytes bytes = new Rfc2898DeriveBytes(password, 16, HashIterations))
+            {
+                return "PBKDF2$" + Convert.ToBase64String(bytes.Salt) + "$" + Convert.ToBase64String(bytes.GetBytes(32));
+            }
+        }
+
+        /// <summary>
+        /// 判断密码是否与文件中保存的密码相符
+        /// </summary>
+        public static bool IsPasswordRight(string stored, string password)
+        {
+            string[] parts = stored.Split('$');
+            if (parts.Length != 3 || parts[0] != "PBKDF2")
+            {
+                // A file written before passwords were hashed holds the password itself.
+                return stored.Equals(password);
+            }
+            using (Rfc2898DeriveBytes bytes = new Rfc2898DeriveBytes(password, Convert.FromBase64String(parts[1]), HashIterations))
+            {
+                return Convert.ToBase64String(bytes.GetBytes(32)) == parts[2];
+            }
         }
 
         public string GetGroupFilePath()
