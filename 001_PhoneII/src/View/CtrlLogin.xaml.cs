@@ -39,19 +39,19 @@ namespace PhoneII.View
 
         private void BtnLogin_Click(object sender, RoutedEventArgs e)
         {
-            string str = this.TbxNumber.Text.Trim();
-            string str2 = this.PbxPassword.Password.Trim();
-            if (str.Length == 0)
+            string number = this.TbxNumber.Text.Trim();
+            string password = this.PbxPassword.Password.Trim();
+            if (number.Length == 0)
             {
                 MessageBox.Show("用户名不能为空！");
             }
-            else if (str2.Length == 0)
+            else if (password.Length == 0)
             {
                 MessageBox.Show("密码不能为空！");
             }
             else
             {
-                this.Request("LoginEnd", new object[] { str, str2 });
+                this.Request("LoginEnd", new object[] { number, password });
             }
         }
 

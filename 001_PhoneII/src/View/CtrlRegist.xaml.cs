@@ -39,38 +39,38 @@ namespace PhoneII.View
 
         private void BtnSave_Click(object sender, RoutedEventArgs e)
         {
-            string str = this.TbxNumber.Text.Trim();
-            string str2 = this.TbxName.Text.Trim();
-            string str3 = this.PbxPassword.Password.Trim();
-            string str4 = this.PbxPasswordCheck.Password.Trim();
-            if (str.Length == 0)
+            string number = this.TbxNumber.Text.Trim();
+            string name = this.TbxName.Text.Trim();
+            string password = this.PbxPassword.Password.Trim();
+            string passwordCheck = this.PbxPasswordCheck.Password.Trim();
+            if (number.Length == 0)
             {
                 MessageBox.Show("请输入用户名！");
             }
-            else if (str2.Length == 0)
+            else if (name.Length == 0)
             {
                 MessageBox.Show("请输入昵称！");
             }
-            else if (str3.Length == 0)
+            else if (password.Length == 0)
             {
                 MessageBox.Show("请输入密码！");
             }
-            else if (str3 != str4)
+            else if (password != passwordCheck)
             {
                 MessageBox.Show("密码不一致请重新输入！");
             }
             else
             {
-                string str5;
-                UserInfo info = new UserInfo(Guid.NewGuid(), str2, str, str3);
-                if (PhoneIIController.AddUser(info, out str5))
+                string msg;
+                UserInfo info = new UserInfo(Guid.NewGuid(), name, number, password);
+                if (PhoneIIController.AddUser(info, out msg))
                 {
-                    MessageBox.Show(str5);
-                    this.Request("LoginEnd", new object[] { str, str3 });
+                    MessageBox.Show(msg);
+                    this.Request("LoginEnd", new object[] { number, password });
                 }
                 else
                 {
-                    MessageBox.Show(str5);
+                    MessageBox.Show(msg);
                 }
             }
         }
