@@ -6,7 +6,7 @@ namespace PhoneIIModles.Group
 {
     public abstract class AbstractGroupFactory
     {
-        protected abstract PhoneIIModles.DataTools.IDataTool<GroupInfo> GetDataTool();
+        protected abstract IDataTool<GroupInfo> GetDataTool();
 
         public virtual List<GroupInfo> GetAll()
         {
@@ -21,7 +21,7 @@ namespace PhoneIIModles.Group
         public virtual List<GroupInfo> GetByFilter(FilterInfo filter)
         {
 
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { filter });
         }
 
         public virtual GroupInfo GetFirstOrDefault(List<FilterInfo> filters)
@@ -31,7 +31,7 @@ namespace PhoneIIModles.Group
 
         public virtual GroupInfo GetFirstOrDefault(FilterInfo filter)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { filter });
         }
 
         public virtual void Add(GroupInfo info)
@@ -46,7 +46,7 @@ namespace PhoneIIModles.Group
 
         public virtual void Update(FilterInfo filter, GroupInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter }, info);
+            GetDataTool().Update(new List<FilterInfo>() { filter }, info);
         }
 
         public virtual void Remove(List<FilterInfo> filters)
@@ -56,84 +56,84 @@ namespace PhoneIIModles.Group
 
         public virtual void Remove(FilterInfo filter)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter });
+            GetDataTool().Remove(new List<FilterInfo>() { filter });
         }
 
         public virtual List<GroupInfo> GetById(Guid id)
         {
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
         }
 
         public virtual GroupInfo GetFirstOrDefaultById(Guid id)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
         }
 
         public virtual int GetCountById(Guid id)
         {
-            return GetDataTool().GetCount(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
+            return GetDataTool().GetCount(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
         }
 
         public virtual void RemoveById(Guid id)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
+            GetDataTool().Remove(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) });
         }
 
         public virtual void UpdataById(Guid id, GroupInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) }, info);
+            GetDataTool().Update(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Id), id) }, info);
         }
 
 
         public virtual List<GroupInfo> GetByName(string name)
         {
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
         }
 
         public virtual GroupInfo GetFirstOrDefaultByName(string name)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
         }
 
         public virtual int GetCountByName(string name)
         {
-            return GetDataTool().GetCount(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
+            return GetDataTool().GetCount(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
         }
 
         public virtual void RemoveByName(string name)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
+            GetDataTool().Remove(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) });
         }
 
         public virtual void UpdataByName(string name, GroupInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) }, info);
+            GetDataTool().Update(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.Name), name) }, info);
         }
 
 
         public virtual List<GroupInfo> GetByRecordCount(int recordCount)
         {
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
         }
 
         public virtual GroupInfo GetFirstOrDefaultByRecordCount(int recordCount)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
         }
 
         public virtual int GetCountByRecordCount(int recordCount)
         {
-            return GetDataTool().GetCount(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
+            return GetDataTool().GetCount(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
         }
 
         public virtual void RemoveByRecordCount(int recordCount)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
+            GetDataTool().Remove(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) });
         }
 
         public virtual void UpdataByRecordCount(int recordCount, GroupInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) }, info);
+            GetDataTool().Update(new List<FilterInfo>() { new FilterInfo(nameof(GroupInfo.RecordCount), recordCount) }, info);
         }
 
 

@@ -12,7 +12,7 @@ namespace PhoneIIModles.Group
             this._userId = userid;
         }
 
-        protected override PhoneIIModles.DataTools.IDataTool<GroupInfo> GetDataTool()
+        protected override IDataTool<GroupInfo> GetDataTool()
         {
             return new GroupDataTool(_userId);
         }

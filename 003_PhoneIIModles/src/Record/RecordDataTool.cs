@@ -1,3 +1,4 @@
+using PhoneIIModles.DataTools;
 using System;
 
 namespace PhoneIIModles.Record
@@ -5,7 +6,7 @@ namespace PhoneIIModles.Record
     /// <summary>
     /// 记录联系人数据的XML文件的简单封装类
     /// </summary>
-    public class RecordDataTool : PhoneIIModles.DataTools.XMLBaseTool<RecordInfo>, PhoneIIModles.DataTools.IDataTool<RecordInfo>
+    public class RecordDataTool : XMLBaseTool<RecordInfo>, IDataTool<RecordInfo>
     {
         /// <summary>
         /// Both mapping delegates go to the static RecordInfo converters, so the file's layout is

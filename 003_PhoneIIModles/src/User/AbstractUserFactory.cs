@@ -6,7 +6,7 @@ namespace PhoneIIModles.User
 {
     public abstract class AbstractUserFactory
     {
-        protected abstract PhoneIIModles.DataTools.IDataTool<UserInfo> GetDataTool();
+        protected abstract IDataTool<UserInfo> GetDataTool();
 
         public virtual List<UserInfo> GetAll()
         {
@@ -21,7 +21,7 @@ namespace PhoneIIModles.User
         public virtual List<UserInfo> GetByFilter(FilterInfo filter)
         {
 
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { filter });
         }
 
         public virtual UserInfo GetFirstOrDefault(List<FilterInfo> filters)
@@ -31,7 +31,7 @@ namespace PhoneIIModles.User
 
         public virtual UserInfo GetFirstOrDefault(FilterInfo filter)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { filter });
         }
 
         public virtual void Add(UserInfo info)
@@ -46,7 +46,7 @@ namespace PhoneIIModles.User
 
         public virtual void Update(FilterInfo filter, UserInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter }, info);
+            GetDataTool().Update(new List<FilterInfo>() { filter }, info);
         }
 
         public virtual void Remove(List<FilterInfo> filters)
@@ -56,110 +56,110 @@ namespace PhoneIIModles.User
 
         public virtual void Remove(FilterInfo filter)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { filter });
+            GetDataTool().Remove(new List<FilterInfo>() { filter });
         }
 
         public virtual List<UserInfo> GetById(Guid id)
         {
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
         }
 
         public virtual UserInfo GetFirstOrDefaultById(Guid id)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
         }
 
         public virtual int GetCountById(Guid id)
         {
-            return GetDataTool().GetCount(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
+            return GetDataTool().GetCount(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
         }
 
         public virtual void RemoveById(Guid id)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
+            GetDataTool().Remove(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) });
         }
 
         public virtual void UpdataById(Guid id, UserInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) }, info);
+            GetDataTool().Update(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Id), id) }, info);
         }
 
 
         public virtual List<UserInfo> GetByName(string name)
         {
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
         }
 
         public virtual UserInfo GetFirstOrDefaultByName(string name)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
         }
 
         public virtual int GetCountByName(string name)
         {
-            return GetDataTool().GetCount(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
+            return GetDataTool().GetCount(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
         }
 
         public virtual void RemoveByName(string name)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
+            GetDataTool().Remove(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) });
         }
 
         public virtual void UpdataByName(string name, UserInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) }, info);
+            GetDataTool().Update(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Name), name) }, info);
         }
 
 
         public virtual List<UserInfo> GetByNumber(string number)
         {
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
         }
 
         public virtual UserInfo GetFirstOrDefaultByNumber(string number)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
         }
 
         public virtual int GetCountByNumber(string number)
         {
-            return GetDataTool().GetCount(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
+            return GetDataTool().GetCount(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
         }
 
         public virtual void RemoveByNumber(string number)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
+            GetDataTool().Remove(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) });
         }
 
         public virtual void UpdataByNumber(string number, UserInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) }, info);
+            GetDataTool().Update(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Number), number) }, info);
         }
 
 
         public virtual List<UserInfo> GetByPassword(string password)
         {
-            return GetDataTool().GetByFilter(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
+            return GetDataTool().GetByFilter(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
         }
 
         public virtual UserInfo GetFirstOrDefaultByPassword(string password)
         {
-            return GetDataTool().GetFirstOrDefault(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
+            return GetDataTool().GetFirstOrDefault(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
         }
 
         public virtual int GetCountByPassword(string password)
         {
-            return GetDataTool().GetCount(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
+            return GetDataTool().GetCount(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
         }
 
         public virtual void RemoveByPassword(string password)
         {
-            GetDataTool().Remove(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
+            GetDataTool().Remove(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) });
         }
 
         public virtual void UpdataByPassword(string password, UserInfo info)
         {
-            GetDataTool().Update(new System.Collections.Generic.List<PhoneIIModles.DataTools.FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) }, info);
+            GetDataTool().Update(new List<FilterInfo>() { new FilterInfo(nameof(UserInfo.Password), password) }, info);
         }
 
 

@@ -5,7 +5,7 @@ namespace PhoneIIModles.User
 {
     public class UserFactory : AbstractUserFactory
     {
-        protected override PhoneIIModles.DataTools.IDataTool<UserInfo> GetDataTool()
+        protected override IDataTool<UserInfo> GetDataTool()
         {
             return new UserDataTool();
         }
