@@ -1,5 +1,6 @@
 namespace PhoneII
 {
+    using PhoneII.Controller;
     using PhoneIIDrawEngine;
     using System;
     using System.CodeDom.Compiler;
@@ -9,7 +10,7 @@ namespace PhoneII
     [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
     public class App : Application
     {
-        private PhoneII.Controller.PhoneIIController _controller;
+        private PhoneIIController _controller;
         private WinBase _winMain;
         private bool _contentLoaded;
 
@@ -17,7 +18,7 @@ namespace PhoneII
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
-            this._controller = new PhoneII.Controller.PhoneIIController();
+            this._controller = new PhoneIIController();
             this._winMain = new WinBase();
             this._winMain.Request += new Request(this.winmain_Request);
             this._winMain.Show();
