@@ -48,23 +48,7 @@ namespace PhoneII.View
             string name = this.TbxName.Text.Trim();
             string password = this.PbxPassword.Password.Trim();
             string passwordCheck = this.PbxPasswordCheck.Password.Trim();
-            if (number.Length == 0)
-            {
-                MessageBox.Show("请输入用户名！");
-            }
-            else if (name.Length == 0)
-            {
-                MessageBox.Show("请输入昵称！");
-            }
-            else if (password.Length == 0)
-            {
-                MessageBox.Show("请输入密码！");
-            }
-            else if (password != passwordCheck)
-            {
-                MessageBox.Show("密码不一致请重新输入！");
-            }
-            else
+            if (CtrlRegist.IsInputRight(number, name, password, passwordCheck))
             {
                 string msg;
                 bool updated = PhoneIIController.UpdateUser(new UserInfo(this._user.Id, name, number, password), out msg);

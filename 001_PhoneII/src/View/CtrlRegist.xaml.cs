@@ -43,6 +43,27 @@ namespace PhoneII.View
             string name = this.TbxName.Text.Trim();
             string password = this.PbxPassword.Password.Trim();
             string passwordCheck = this.PbxPasswordCheck.Password.Trim();
+            if (IsInputRight(number, name, password, passwordCheck))
+            {
+                string msg;
+                UserInfo info = new UserInfo(Guid.NewGuid(), name, number, password);
+                if (PhoneIIController.AddUser(info, out msg))
+                {
+                    MessageBox.Show(msg);
+                    this.Request("LoginEnd", new object[] { number, password });
+                }
+                else
+                {
+                    MessageBox.Show(msg);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows why the user name, nickname or password can't be taken, or returns true.
+        /// </summary>
+        internal static bool IsInputRight(string number, string name, string password, string passwordCheck)
+        {
             if (number.Length == 0)
             {
                 MessageBox.Show("请输入用户名！");
@@ -61,18 +82,9 @@ namespace PhoneII.View
             }
             else
             {
-                string msg;
-                UserInfo info = new UserInfo(Guid.NewGuid(), name, number, password);
-                if (PhoneIIController.AddUser(info, out msg))
-                {
-                    MessageBox.Show(msg);
-                    this.Request("LoginEnd", new object[] { number, password });
-                }
-                else
-                {
-                    MessageBox.Show(msg);
-                }
+                return true;
             }
+            return false;
         }
 
         [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0"), EditorBrowsable(EditorBrowsableState.Never)]
