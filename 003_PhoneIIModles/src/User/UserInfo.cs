@@ -6,7 +6,9 @@ namespace PhoneIIModles.User
 {
     public class UserInfo : AbstractUserInfo
     {
+        private const string HashPrefix = "PBKDF2";
         private const int HashIterations = 100000;
+        private const int HashLength = 32;
 
         public UserInfo()
         {
@@ -44,7 +46,7 @@ namespace PhoneIIModles.User
         {
             using (Rfc2898DeriveBytes bytes = new Rfc2898DeriveBytes(password, 16, HashIterations))
             {
-                return "PBKDF2$" + Convert.ToBase64String(bytes.Salt) + "$" + Convert.ToBase64String(bytes.GetBytes(32));
+                return HashPrefix + "$" + Convert.ToBase64String(bytes.Salt) + "$" + Convert.ToBase64String(bytes.GetBytes(HashLength));
             }
         }
 
@@ -54,14 +56,14 @@ namespace PhoneIIModles.User
         public static bool IsPasswordRight(string stored, string password)
         {
             string[] parts = stored.Split('$');
-            if (parts.Length != 3 || parts[0] != "PBKDF2")
+            if (parts.Length != 3 || parts[0] != HashPrefix)
             {
                 // A file written before passwords were hashed holds the password itself.
                 return stored.Equals(password);
             }
             using (Rfc2898DeriveBytes bytes = new Rfc2898DeriveBytes(password, Convert.FromBase64String(parts[1]), HashIterations))
             {
-                return Convert.ToBase64String(bytes.GetBytes(32)) == parts[2];
+                return Convert.ToBase64String(bytes.GetBytes(HashLength)) == parts[2];
             }
         }
 
