@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using PhoneIIModles.User;
 using Xunit;
 
 // Every test changes the working directory, which the data layer's paths are relative to.
@@ -23,6 +24,15 @@ namespace PhoneIIModles.Tests
                 File.Copy(file, Path.Combine(_directory, "DATA", Path.GetFileName(file)));
             }
             Directory.SetCurrentDirectory(_directory);
+        }
+
+        protected static UserInfo Register(string number, string password)
+        {
+            UserInfo user = new UserInfo(Guid.NewGuid(), "nick" + number, number, password);
+            string msg;
+            Assert.True(new UserFactory().AddUser(user, out msg));
+            Assert.Equal("注册成功！", msg);
+            return user;
         }
 
         public void Dispose()

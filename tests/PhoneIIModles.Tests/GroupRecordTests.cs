@@ -10,14 +10,6 @@ namespace PhoneIIModles.Tests
 {
     public class GroupRecordTests : DataDirectory
     {
-        private static UserInfo Register(string number)
-        {
-            UserInfo user = new UserInfo(Guid.NewGuid(), "nick", number, "pw");
-            string msg;
-            Assert.True(new UserFactory().AddUser(user, out msg));
-            return user;
-        }
-
         private static string[] Names(Guid userId)
         {
             return new GroupFactory(userId).GetAll().Select(g => g.Name).ToArray();
@@ -26,8 +18,8 @@ namespace PhoneIIModles.Tests
         [Fact]
         public void GroupsChangeForOneUserOnly()
         {
-            UserInfo user = Register("1001");
-            UserInfo other = Register("1002");
+            UserInfo user = Register("1001", "pw");
+            UserInfo other = Register("1002", "pw");
             GroupFactory groups = new GroupFactory(user.Id);
             Guid work = Guid.NewGuid();
 
@@ -48,8 +40,8 @@ namespace PhoneIIModles.Tests
         [Fact]
         public void ContactsAreAddedChangedAndRemovedByGroup()
         {
-            UserInfo user = Register("1001");
-            UserInfo other = Register("1002");
+            UserInfo user = Register("1001", "pw");
+            UserInfo other = Register("1002", "pw");
             Guid friends = new GroupFactory(user.Id).GetAll()[0].Id;
             Guid work = Guid.NewGuid();
             new GroupFactory(user.Id).Add(new GroupInfo(work, "同事", 0));

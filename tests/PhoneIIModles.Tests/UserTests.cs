@@ -8,15 +8,6 @@ namespace PhoneIIModles.Tests
 {
     public class UserTests : DataDirectory
     {
-        private static UserInfo Register(string number, string password)
-        {
-            UserInfo user = new UserInfo(Guid.NewGuid(), "nick" + number, number, password);
-            string msg;
-            Assert.True(new UserFactory().AddUser(user, out msg));
-            Assert.Equal("注册成功！", msg);
-            return user;
-        }
-
         [Fact]
         public void AddUserStoresTheUserWithADefaultGroupAndRefusesATakenNumber()
         {
